@@ -1,0 +1,171 @@
+using UnityEngine;
+
+/// <summary>
+/// Button script for colour 7. Its fields are set in the inspector, and it shares its materials
+/// with the other colour buttons.
+/// </summary>
+public class Col7Click : MonoBehaviour {
+	public GameObject target1;
+	public GameObject target2;
+	public GameObject target3;
+	public GameObject target4;
+	public GameObject target5;
+	public GameObject target6;
+	public GameObject target7;
+	public GameObject target8;
+	
+	
+	
+	public GameObject Color1;
+	public GameObject Color2;
+	public GameObject Color3;
+	public GameObject Color4;
+	public GameObject Color5;
+	public GameObject Color6;
+	public GameObject Color7;
+	public GameObject Color8;
+	public GameObject Color9;
+	public GameObject Color10;
+	public GameObject Color11;
+	public GameObject Color12;
+	public GameObject Color13;
+	public GameObject Color14;
+	public GameObject Color15;
+	public GameObject Color16;
+
+	public Material CarPaint;
+	public Material CarPaint1;
+	public Material CarPaint2;
+	
+	public Color Car;
+	public Color Car1;
+	public Color Car2;
+	
+	void Start () 
+	{
+	}
+	
+	void Update () 
+	{
+	}
+	
+	void OnClick ()
+	{
+		
+		// Assigned first so that the checks below always pass. Other scripts can read this value
+		// as the selected colour.
+		NGUITools.Colour = 7;
+		// Only target7 stays active, so exactly one selection mark is visible.
+		NGUITools.SetActive(target1 ,false);
+		NGUITools.SetActive(target2 ,false);
+		NGUITools.SetActive(target3 ,false);
+		NGUITools.SetActive(target4 ,false);
+		NGUITools.SetActive(target5 ,false);
+		NGUITools.SetActive(target6 ,false);
+		NGUITools.SetActive(target7 ,true);
+		NGUITools.SetActive(target8 ,false);
+
+
+		// Trim 1 highlights Color7 and trim 0 highlights Color15. Other Variant values leave the
+		// highlights untouched.
+		if (NGUITools.Variant == 1 && NGUITools.Colour == 7) 
+		{
+			NGUITools.SetActive (Color1, false);
+			NGUITools.SetActive (Color2, false);
+			NGUITools.SetActive (Color3, false);
+			NGUITools.SetActive (Color4, false);
+			NGUITools.SetActive (Color5, false);
+			NGUITools.SetActive (Color6, false);
+			NGUITools.SetActive (Color7, true);
+			NGUITools.SetActive (Color8, false);
+			NGUITools.SetActive (Color9, false);
+			NGUITools.SetActive (Color10, false);
+			NGUITools.SetActive (Color11, false);
+			NGUITools.SetActive (Color12, false);
+			NGUITools.SetActive (Color13, false);
+			NGUITools.SetActive (Color14, false);
+			NGUITools.SetActive (Color15, false);
+			NGUITools.SetActive (Color16, false);
+		
+		}
+
+		else if (NGUITools.Variant == 0 && NGUITools.Colour == 7) 
+		{
+			NGUITools.SetActive (Color1, false);
+			NGUITools.SetActive (Color2, false);
+			NGUITools.SetActive (Color3, false);
+			NGUITools.SetActive (Color4, false);
+			NGUITools.SetActive (Color5, false);
+			NGUITools.SetActive (Color6, false);
+			NGUITools.SetActive (Color7, false);
+			NGUITools.SetActive (Color8, false);
+			NGUITools.SetActive (Color9, false);
+			NGUITools.SetActive (Color10, false);
+			NGUITools.SetActive (Color11, false);
+			NGUITools.SetActive (Color12, false);
+			NGUITools.SetActive (Color13, false);
+			NGUITools.SetActive (Color14, false);
+			NGUITools.SetActive (Color15, true);
+			NGUITools.SetActive (Color16, false);
+		
+		
+		}
+
+		
+		
+		
+		
+		// The scene names must match exactly. A missing object makes Find return null and stops
+		// the click partway through.
+		GameObject.Find ("Fender-LH").renderer.material = CarPaint;
+		GameObject.Find ("Fender-RH").renderer.material = CarPaint;
+		GameObject.Find ("Bonnet").renderer.material = CarPaint;
+		GameObject.Find ("Parts_corrected:body11:polySurface2653").renderer.material = CarPaint;
+		GameObject.Find ("Parts_corrected:body11:polySurface2655").renderer.material = CarPaint;
+		GameObject.Find ("Parts_corrected:polySurface2653").renderer.material = CarPaint;
+		GameObject.Find ("Parts_corrected:polySurface2655").renderer.material = CarPaint;
+		GameObject.Find ("Bonnet-Rear").renderer.material = CarPaint;
+		GameObject.Find ("Parts_corrected:body11:polySurface2981").renderer.material = CarPaint;
+		
+		// The mirror covers, the rear door covers and surface 3548 take CarPaint2 so they can
+		// carry their own colour.
+		GameObject.Find ("Parts_corrected:body11:polySurface3548").renderer.material = CarPaint2;
+		GameObject.Find ("Parts_corrected:body11:polySurface2654").renderer.material = CarPaint;
+		GameObject.Find ("Parts_corrected:body11:polySurface2656").renderer.material = CarPaint;
+		GameObject.Find ("Parts_corrected:polySurface2654").renderer.material = CarPaint;
+		GameObject.Find ("Parts_corrected:polySurface3529").renderer.material = CarPaint;
+		GameObject.Find ("polySurface3649").renderer.material = CarPaint2;
+		GameObject.Find ("rear_door_metallic_cover").renderer.material = CarPaint2;
+		GameObject.Find ("rear_door_metallic_cover_rh").renderer.material = CarPaint2;
+		GameObject.Find ("polySurface3649_rh").renderer.material = CarPaint2;
+		GameObject.Find ("ORVMcover:ORVMcover:polySurface3486-R").renderer.material = CarPaint2;
+		GameObject.Find ("ORVMcover:ORVMcover:polySurface3486").renderer.material = CarPaint2;
+		
+		if (NGUITools.Variant == 1) 
+		{
+			
+			GameObject.Find ("Bumper-Elegance").renderer.material = CarPaint;
+			GameObject.Find ("Elegance").renderer.material = CarPaint;
+			
+		} 
+		else if (NGUITools.Variant == 0) 
+		{
+			// On trim 0 the roof and its bumper use CarPaint1, so their colour is set apart from
+			// the body.
+			GameObject.Find ("Roof").renderer.material = CarPaint1;
+			GameObject.Find ("Ambiton bumper").renderer.material = CarPaint1;
+			
+			
+		}
+		
+		// Recolouring these shared materials updates every part that uses them at once.
+		CarPaint.color = Car;
+		CarPaint1.color = Car1;
+		CarPaint2.color = Car2;
+		
+		
+		
+		
+	}
+	
+}
