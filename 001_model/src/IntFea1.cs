@@ -75,7 +75,7 @@ public class IntFea1 : MonoBehaviour {
 	/// This static field is never written here; the current state is kept in
 	/// model.AppModel.eInteriorState.
 	/// </summary>
-	public static model.EInteriorState eInteriorState = model.EInteriorState.eInteriorState_Undefined;
+	public static model.EInteriorState eInteriorState = model.EInteriorState.eInteriorState_None;
 	
 	
 	// Use this for initialization

@@ -68,7 +68,7 @@ public class IntFea11 : MonoBehaviour {
 	public bool chk10ST = false;
 	public bool chk11ST = false;
 	public bool chk12ST = false;
-	public static model.EInteriorState eInteriorState = model.EInteriorState.eInteriorState_Undefined;
+	public static model.EInteriorState eInteriorState = model.EInteriorState.eInteriorState_None;
 	// Use this for initialization
 	void Start () {
 	

@@ -54,7 +54,7 @@ public class IntFea12 : MonoBehaviour {
 	public bool chk11ST = false;
 	public bool chk12ST = false;
 	
-	public static model.EInteriorState eInteriorState = model.EInteriorState.eInteriorState_Undefined;
+	public static model.EInteriorState eInteriorState = model.EInteriorState.eInteriorState_None;
 	// Use this for initialization
 	void Start () {
 	

@@ -67,7 +67,7 @@ public class IntFea2 : MonoBehaviour
 	public bool chk11ST = false;
 	public bool chk12ST = false;
 
-	public static EInteriorState eInteriorState = EInteriorState.eInteriorState_Init;
+	public static EInteriorState eInteriorState = EInteriorState.eInteriorState_None;
 	// Use this for initialization
 	
 	void Start () 

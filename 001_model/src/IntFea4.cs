@@ -65,7 +65,7 @@ public class IntFea4 : MonoBehaviour
 	public bool chk11ST = false;
 	public bool chk12ST = false;
 
-	public static EInteriorState eInteriorState = EInteriorState.eInteriorState_Init;
+	public static EInteriorState eInteriorState = EInteriorState.eInteriorState_None;
 	// Use this for initialization
 	
 	void Start () 
