@@ -109,6 +109,7 @@ public class Col8Click : UnityEngine.MonoBehaviour
 
 			UnityEngine.GameObject.Find ("Fender-LH").renderer.material = CarPaint;
 			UnityEngine.GameObject.Find ("Fender-RH").renderer.material = CarPaint;
+			UnityEngine.GameObject.Find ("Bonnet").renderer.material = CarPaint;
 			UnityEngine.GameObject.Find ("Parts_corrected:body11:polySurface2653").renderer.material = CarPaint;
 			UnityEngine.GameObject.Find ("Parts_corrected:body11:polySurface2655").renderer.material = CarPaint;
 			UnityEngine.GameObject.Find ("Parts_corrected:polySurface2653").renderer.material = CarPaint;

@@ -2,7 +2,7 @@ using UnityEngine;
 using model;
 
 /// <summary>
-/// Reading lamp button. Its open or closed state is kept in the shared static NGUITools.x12 rather
+/// Reading lamp button. Its open or closed state is kept in the shared static NGUITools.x13 rather
 /// than in this component, so every instance of this script reads and writes the same flag.
 /// </summary>
 public class IntFea13 : MonoBehaviour 
@@ -65,7 +65,7 @@ public class IntFea13 : MonoBehaviour
 	public bool chk11ST = false;
 	public bool chk12ST = false;
 
-	public static EInteriorState eInteriorState = EInteriorState.eInteriorState_Init;
+	public static EInteriorState eInteriorState = EInteriorState.eInteriorState_None;
 	// Use this for initialization
 	
 	void Start () 
@@ -82,12 +82,12 @@ public class IntFea13 : MonoBehaviour
 	}//Update
 	
 	/// <summary>
-	/// NGUI calls this when this object's collider is clicked. Each click toggles: x12 of 0 opens,
+	/// NGUI calls this when this object's collider is clicked. Each click toggles: x13 of 0 opens,
 	/// 1 closes, and any other value leaves everything unchanged.
 	/// </summary>
 	void OnClick()
 	{
-		if (NGUITools.x12==0)
+		if (NGUITools.x13==0)
 		{
 			// Closing does not reset this, so it keeps naming the reading lamp until another
 			// feature opens.
@@ -127,7 +127,7 @@ public class IntFea13 : MonoBehaviour
 			NGUITools.SetActive(chk11, false);
 			NGUITools.SetActive(chk12, false);
 
-			// Every shared flag is zeroed and only x12 is set to 1. A button whose flag stayed 1
+			// Every shared flag is zeroed and only x13 is set to 1. A button whose flag stayed 1
 			// from an earlier open would close on its next click instead of opening.
 			NGUITools.x1 = 0;
 			NGUITools.x2 = 0;
@@ -140,18 +140,18 @@ public class IntFea13 : MonoBehaviour
 			NGUITools.x9 = 0;
 			NGUITools.x10 = 0;
 			NGUITools.x11 = 0;
-			NGUITools.x12 = 1;
-			NGUITools.x13 = 0;
+			NGUITools.x12 = 0;
+			NGUITools.x13 = 1;
 		}
 		
-		else if (NGUITools.x12==1)
+		else if (NGUITools.x13==1)
 		{
 			// Only this feature's two objects are hidden. Panels hidden on open stay hidden, and
 			// no other flag changes.
 			NGUITools.SetActive(target1, false);
 			NGUITools.SetActive(target2, false);
 
-			NGUITools.x12 = 0;
+			NGUITools.x13 = 0;
 		}
 	}
 

@@ -43,6 +43,8 @@ public class MainScript : MonoBehaviour
         pInteriorCamera = GameObject.Find("InteriorCameraHolder");
         interior_lights = GameObject.Find("Lights_Interior");
         exterior_lights = GameObject.Find("Exterior_Light");
+        pTarget = GameObject.Find("Target");
+        Evnmt_Merc = GameObject.Find("Evnmt_Merc");
 
 	    // The exterior view is the starting view: only its camera and lights are on.
 	    pExteriorCamera.SetActive(true);
@@ -51,6 +53,18 @@ public class MainScript : MonoBehaviour
 
    		interior_lights.SetActive(false);
         exterior_lights.SetActive(true);
+
+        gameObject.GetComponent<utils.DataLoader.DataLoader>().LoadCatalogue(OnCatalogueLoaded);
+	}
+
+	/// <summary>
+	/// The first variant is applied once the catalogue is in, and only then does the UI start.
+	/// </summary>
+	private void OnCatalogueLoaded()
+	{
+		OnVariantSelected(AppModel.aVariants[0]);
+		_UI = (Main_UI)FindObjectOfType(typeof(Main_UI));
+		_UI.enabled = true;
 	}
 	
 	public VariantChanges GetVariantChangeScript()
@@ -355,7 +369,7 @@ public class MainScript : MonoBehaviour
 	{
 		// Brings back the stock wheels that match the variant's wheel type; any other wheel type
 		// leaves both renderers unchanged.
-		if(AppModel.pCurrentVariant.WheelType == EWheels.eWheels_DefaultAlloy)
+		if(AppModel.pCurrentVariant.WheelType == EWheels.eWheels_Alloys)
 		{
 			if(GameObject.Find("Alloys") != null && GameObject.Find("Alloys").renderer != null)
 				GameObject.Find("Alloys").renderer.enabled = true;

@@ -246,6 +246,8 @@ public class Main_UI : MonoBehaviour
             aNavBtns.Add("INTERIOR");
         }
 
+        aNavBtns.Add("SUMMARY");
+
         sNavBtns = new string[aNavBtns.Count];
         for (int i = 0; i < aNavBtns.Count; i++)
         {
@@ -476,7 +478,7 @@ public class Main_UI : MonoBehaviour
                         // starts unselected.
                         objectRef.TryGetValue(aExteriorList[i].RefObjectName, out objRef);
 
-                        if (objRef != null && objRef.State == utils.OpenClose.OpenCloseObject.EState.OpenState)
+                        if (objRef != null && objRef.State == utils.OpenClose.EOpenCloseState.eOpenCloseState_Open)
                         {
                             selected = true;
                         }
@@ -536,6 +538,28 @@ public class Main_UI : MonoBehaviour
                     break;
 
                 case "ALLOYS":
+                    if (AppModel.eView != ECurrentView.eCurrentView_Exterior)
+                    {
+                        iViewId = 0;
+                    }
+                    startx = rPanelRect.x + 0.0341f * Screen.width;
+
+                    List<components.VariantAlloy> alloyList = AppModel.pCurrentVariant.GetSupportedAlloys();
+                    count = alloyList.Count;
+                    for (i = 0; i < count; i++)
+                    {
+                        bool selected = false;
+                        btnRect = new Rect();
+                        btnRect.x = startx + i * Screen.width * 0.16f;
+                        btnRect.y = rPanelRect.y + Screen.height * 0.039f;
+                        btnRect.width = Screen.width * 0.107f;
+                        btnRect.height = Screen.height * 0.065f;
+                        GUI_ColorBtn tempBtn = (GUI_ColorBtn)pBaseBtnObj.AddComponent(typeof(GUI_ColorBtn));
+                        if (AppModel.pCurrentVariant.CurrentAlloy.Name == alloyList[i].Name)
+                            selected = true;
+                        tempBtn.Initialize(this.OnAlloyClicked, i, btnRect, this, AppModel.sBaseURL + alloyList[i].Image, alloyList[i].Name, alloyList[i].Price, selected);
+                        currentBtns.Add(tempBtn);
+                    }
                     break;
 
                 case "SUMMARY":
@@ -687,6 +711,9 @@ public class Main_UI : MonoBehaviour
                 case "COLOURS":
                     GUI.Box(rPanelRect, string.Empty);
                     break;
+                case "ALLOYS":
+                    GUI.Box(rPanelRect, string.Empty);
+                    break;
                 case "ACCESSORIES":
                     GUI.Box(rPanelRect, string.Empty);
                     break;
@@ -778,6 +805,27 @@ public class Main_UI : MonoBehaviour
         }
     }
 
+    void OnAlloyClicked(int id)
+    {
+        GUI_ColorBtn[] allAlloyBtns = pBaseBtnObj.GetComponentsInChildren<GUI_ColorBtn>();
+        foreach (GUI_ColorBtn btns in allAlloyBtns)
+        {
+            if (btns.Index == id)
+            {
+                btns.Selected = true;
+            }
+            else
+            {
+                btns.Selected = false;
+            }
+        }
+
+        if (AppModel.pCurrentVariant.CurrentAlloy.Name != AppModel.pCurrentVariant.GetSupportedAlloys()[id].Name)
+        {
+            this._MainScript.OnAlloySelected(AppModel.pCurrentVariant.GetSupportedAlloys()[id]);
+        }
+    }
+
     void OnAccessoryClicked(int id)
     {
         GUI_AccessoryBtn[] accessoryBtns = pBaseBtnObj.GetComponentsInChildren<GUI_AccessoryBtn>();
@@ -858,7 +906,7 @@ public class Main_UI : MonoBehaviour
                     {
                         // The new selection is the opposite of refObj's state. That state is read
                         // while the toggle is still in progress.
-                        if (refObj.State == utils.OpenClose.OpenCloseObject.EState.OpenState)
+                        if (refObj.State == utils.OpenClose.EOpenCloseState.eOpenCloseState_Open)
                         {
                             selected = false;
                         }
@@ -913,7 +961,7 @@ public class Main_UI : MonoBehaviour
                 }
                 // tempObj holds the last lookup, HeadLight_L, so the tail lamp follows the left
                 // headlamp's new state.
-                if (tempObj.State == utils.OpenClose.OpenCloseObject.EState.OpenState)
+                if (tempObj.State == utils.OpenClose.EOpenCloseState.eOpenCloseState_Open)
                 {
                     this._MainScript.GetVariantChangeScript().ChangeTailLampTex(true);
                 }
@@ -1078,6 +1126,7 @@ public class Main_UI : MonoBehaviour
         switch (aNavBtns[iCurrentTab])
         {
             case "COLOURS":
+            case "ALLOYS":
                 for (int i = iCurrentScrollIndex; i < Mathf.Min(iCurrentScrollIndex + MAX_ITEMS_PER_SCROLL, currentBtns.Count); i++)
                 {
                     btnRect = new Rect();

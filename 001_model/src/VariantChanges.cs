@@ -205,8 +205,8 @@ public void ChangeTailLampTex(bool bLit)
 }
 
 /// <summary>
-/// Both arrows are hidden first, so at most one shows. An arrow appears only for the Elegance model
-/// and only for type "hor" or "ver". Any other type leaves both hidden.
+/// Both arrows are hidden first, so at most one shows. An arrow appears only when flag is true, only
+/// for the Elegance model and only for type "hor" or "ver". Any other type leaves both hidden.
 /// </summary>
 public void SetLumber(bool flag, string type)
 {
@@ -222,7 +222,7 @@ public void SetLumber(bool flag, string type)
 		LumberArrowVert.SetActive(false);
 	}
 
-	if(type == "hor")
+	if(flag && type == "hor")
 	{
 		// This throws if AppModel.pCurrentVariant is null.
 		if( AppModel.pCurrentVariant.Model == "Elegance")
@@ -235,7 +235,7 @@ public void SetLumber(bool flag, string type)
 		}
 	}
 
-	else if(type == "ver")
+	else if(flag && type == "ver")
 	{
 		if( AppModel.pCurrentVariant.Model == "Elegance")
 		{
