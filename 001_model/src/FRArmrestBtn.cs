@@ -42,8 +42,8 @@ public class FRArmrestBtn : UnityEngine.MonoBehaviour
             UnityEngine.GameObject.Find("FrontArmRest").animation.Play("FrontArmRest");
 
 
-            // Disables this button's own collider after raising the armrest, so it takes no more
-            // clicks until the closing branch turns it back on.
+            // Locks the front-back slide button (FR-ArmrestBtn) while the armrest is raised; the
+            // closing branch unlocks it.
             UnityEngine.GameObject.Find ("FR-ArmrestBtn").GetComponent<UnityEngine.BoxCollider>().collider.enabled = false;
 
         }
