@@ -262,7 +262,7 @@ public class NguiButtonTests : Scene
 		NoErrors();
 	}
 
-	// Job 23
+	// Job 23: clicked before the first frame, while the lumbar arrows show (the first variant hides them).
 	[Fact]
 	public void SeatSteeringAndSmallPartsMove()
 	{
