@@ -54,16 +54,6 @@ namespace UnityEngine
 			}
 		}
 
-		public bool isPlaying
-		{
-			get
-			{
-				foreach (AnimationState s in aStates)
-					if (s.enabled) return true;
-				return false;
-			}
-		}
-
 		/// <summary>The object's clip states.</summary>
 		public IEnumerator GetEnumerator() { return aStates.GetEnumerator(); }
 

@@ -16,7 +16,7 @@ namespace UnityEngine
 
 	public static class Input
 	{
-		static readonly HashSet<int> down = new HashSet<int>(), up = new HashSet<int>(), held = new HashSet<int>();
+		static readonly HashSet<int> down = new HashSet<int>(), up = new HashSet<int>();
 		static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
 
 		/// <summary>Pixels from the bottom left; the host sets it.</summary>
@@ -24,18 +24,17 @@ namespace UnityEngine
 
 		public static bool GetMouseButtonDown(int button) { return down.Contains(button); }
 		public static bool GetMouseButtonUp(int button) { return up.Contains(button); }
-		public static bool GetMouseButton(int button) { return held.Contains(button); }
 		public static bool GetKeyDown(KeyCode key) { return keysDown.Contains(key); }
 
 		/// <summary>The host presses a mouse button for the next frame.</summary>
-		public static void PressMouse(int button) { down.Add(button); held.Add(button); }
+		public static void PressMouse(int button) { down.Add(button); }
 		/// <summary>The host releases a mouse button in the next frame.</summary>
-		public static void ReleaseMouse(int button) { up.Add(button); held.Remove(button); }
+		public static void ReleaseMouse(int button) { up.Add(button); }
 		/// <summary>The host presses a key for the next frame.</summary>
 		public static void PressKey(KeyCode key) { keysDown.Add(key); }
 
 		internal static void EndFrame() { down.Clear(); up.Clear(); keysDown.Clear(); }
-		internal static void Reset() { EndFrame(); held.Clear(); mousePosition = Vector3.zero; }
+		internal static void Reset() { EndFrame(); mousePosition = Vector3.zero; }
 	}
 
 	public static class Screen
@@ -50,7 +49,6 @@ namespace UnityEngine
 	{
 		/// <summary>The step of each frame in seconds; the host may change it.</summary>
 		public static float deltaTime { get; set; } = 1f / 30f;
-		public static float time { get; internal set; }
 	}
 
 	/// <summary>The frame loop and the scene the stand-in keeps; not part of Unity's API.</summary>
@@ -81,7 +79,6 @@ namespace UnityEngine
 			Event.current = new Event();
 			RenderTexture.active = null;
 			RenderSettings.ambientLight = default(Color);
-			Time.time = 0;
 			frameCount = 0;
 		}
 
@@ -109,7 +106,6 @@ namespace UnityEngine
 			foreach (MonoBehaviour mb in Running())
 				Send(mb, "OnGUI");
 			Input.EndFrame();
-			Time.time += Time.deltaTime;
 		}
 
 		static void StartPending()
