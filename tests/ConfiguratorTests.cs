@@ -171,6 +171,11 @@ public class ConfiguratorTests : Scene
 		Assert.Equal(800150 + 1800, AppModel.fNetPrice);
 		var wheels = AppModel.pCurrentVariant.GetSupportedAccessories().Where(a => a.Category == "Wheels");
 		Assert.Equal(new[] { false, true }, wheels.Select(a => a.Equipped));
+		// Removing the one fitted set brings back the first variant's stock wheel caps.
+		AddRemove("Blade Wheels");
+		Stage.Frames(1);
+		Assert.True(Stage.Obj("WheelCaps").renderer.enabled);
+		Assert.False(Stage.Obj("Alloys").renderer.enabled);
 		NoErrors();
 	}
 
@@ -180,7 +185,7 @@ public class ConfiguratorTests : Scene
 		Tab("ACCESSORIES");
 		Rect tile = Drawn("Label", "Door Visors");
 		At(tile, tile.width + 9, 37);
-		Assert.Equal("default", GUI.drawn.First(d => d.kind == "Texture" && d.rect.width == Screen.width * 0.2f).text);
+		Assert.Equal("door_visors.png", GUI.drawn.First(d => d.kind == "Texture" && d.rect.width == Screen.width * 0.2f).text);
 		ClickDrawn("Button", "x");
 		Stage.Frames(1);
 		Assert.DoesNotContain(GUI.drawn, d => d.text == "Image");

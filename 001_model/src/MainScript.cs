@@ -157,7 +157,11 @@ public class MainScript : MonoBehaviour
 			{
 				accessories[ i ].Equipped = flag;
 				if( flag ) StartCoroutine( IntantiateAccessory( pAccessory ));
-				else StartCoroutine( RemoveAccessory( pAccessory ));
+				else
+				{
+					StartCoroutine( RemoveAccessory( pAccessory ));
+					if( pAccessory.Category == "Wheels" ) ShowOriginalWheels();
+				}
 			}
 		}
 	}
