@@ -1,13 +1,14 @@
-// The start: reads commands on standard input and runs the scene's frames (see README.md).
+// The start: builds the configurator scene, or the buttons scene (first argument `buttons`), reads
+// commands on standard input and runs the scene's frames (see README.md).
 using System;
 using System.Globalization;
 using UnityEngine;
 
 public static class Program
 {
-	public static void Main()
+	public static void Main(string[] args)
 	{
-		Stage.Build();
+		Stage.Build(args.Length > 0 && args[0] == "buttons");
 		string line;
 		while ((line = Console.ReadLine()) != null)
 		{

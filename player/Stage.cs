@@ -1,6 +1,6 @@
-// The start: plays the engine's part for this project. It builds the placeholder scene the scripts
-// look up, puts each script on its object, and drives frames, clicks, the mouse and keys as the
-// player's commands ask. The tests build the same scene through this class.
+// The start: plays the engine's part for this project. It builds one of the two placeholder scenes
+// the scripts look up, puts each script on its object, and drives frames, clicks, the mouse and keys
+// as the player's commands ask. The tests build the same scenes through this class.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -53,6 +53,11 @@ public static class Stage
 		{ "Fea5Click", "Fea5Button" }, { "Boot1", "Boot1Btn" }, { "Boot2", "Boot2Btn" }, { "FRTransScript", "FR-ArmrestBtn" },
 		{ "RRArmrest", "RR-ArmrestBtn" }, { "RRCupBtn", "RR-CupHolderBtn" }, { "RRTrayBtn", "RR-TrayBtn" }, { "sunroofII", "SunroofIIBtn" } };
 
+	// The scene's own objects that IntClick's and ExtClick's fields name, as the scene's inspector sets them.
+	static readonly Dictionary<string, string> sceneFields = new Dictionary<string, string> {
+		{ "pTarget", "Target" }, { "pStartCamera", "StartCameraHolder" }, { "pExteriorCamera", "ExteriorCameraHolder" },
+		{ "pInteriorCamera", "InteriorCameraHolder" }, { "interior_lights", "Lights_Interior" }, { "exterior_lights", "Exterior_Light" } };
+
 	static readonly Assembly game = typeof(MainScript).Assembly;
 
 	/// <summary>The data folder, 001_model, found upwards from where the program runs.</summary>
@@ -67,8 +72,9 @@ public static class Stage
 		}
 	}
 
-	/// <summary>Empties the engine and the scripts' shared state, then builds the scene with every script on its object.</summary>
-	public static void Build()
+	/// <summary>Empties the engine and the scripts' shared state, then builds the configurator scene, or the
+	/// buttons scene, with each of its scripts on its object.</summary>
+	public static void Build(bool buttons)
 	{
 		Engine.Reset();
 		Application.dataPath = DataPath;
@@ -97,12 +103,26 @@ public static class Stage
 		Obj("Exterior_Light").AddComponent<Light>();
 		Obj("Lights_Interior").AddComponent<Light>();
 
-		GameObject baseObject = Obj("BaseObject");
-		baseObject.AddComponent<MainScript>();
-		baseObject.AddComponent<utils.OpenClose.OpenCloseScript>();
-		baseObject.AddComponent<utils.DataLoader.DataLoader>();
-		// The UI starts once the catalogue is in: the loader's callback enables it.
-		Obj("UI").AddComponent<Main_UI>().enabled = false;
+		if (!buttons)
+		{
+			GameObject baseObject = Obj("BaseObject");
+			baseObject.AddComponent<MainScript>();
+			baseObject.AddComponent<utils.OpenClose.OpenCloseScript>();
+			baseObject.AddComponent<utils.DataLoader.DataLoader>();
+			// The UI starts once the catalogue is in: the loader's callback enables it.
+			Obj("UI").AddComponent<Main_UI>().enabled = false;
+		}
+		else
+			BuildButtons();
+		FillBlanks();
+	}
+
+	/// <summary>The buttons scene's scripts: each NGUI script on its button, part 2 and NGUI's inventory example,
+	/// in the exterior view, as MainScript.Start leaves the configurator.</summary>
+	static void BuildButtons()
+	{
+		foreach (string name in new[] { "InteriorCameraHolder", "StartCameraHolder", "Lights_Interior" })
+			Obj(name).SetActive(false);
 		Obj("Door").AddComponent<Door>();
 		Obj("Screenshot").AddComponent<Screenshot>();
 		Obj("WindowOpen").AddComponent<WindowOpen>();
@@ -119,7 +139,6 @@ public static class Stage
 				if (button.GetComponent<BoxCollider>() == null) button.AddComponent<BoxCollider>();
 				if (button.GetComponent(type) == null) button.AddComponent(type);
 			}
-		FillBlanks();
 	}
 
 	static bool HasOnClick(Type type)
@@ -182,19 +201,30 @@ public static class Stage
 			f.Key.SetValue(null, f.Value == null || f.Value is string || f.Value.GetType().IsValueType ? f.Value : Activator.CreateInstance(f.Value.GetType()));
 	}
 
-	/// <summary>Each script's unset public GameObject, Material and Texture fields get blank placeholders, as the scene's inspector would set them.</summary>
+	/// <summary>Each script's unset public fields are set as the scene's inspector would set them: GameObject, Material and
+	/// Texture with blank placeholders, or the scene's own object that the field names; Color with a colour of its own.</summary>
 	static void FillBlanks()
 	{
+		int hues = 0;
+		string scene;
 		foreach (GameObject go in new List<GameObject>(Engine.Objects))
 			foreach (MonoBehaviour mb in go.GetComponentsInChildren<MonoBehaviour>())
 				foreach (FieldInfo f in mb.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
 				{
-					if (f.GetValue(mb) != null) continue;
+					object value = f.GetValue(mb);
+					if (value is Color && value.Equals(default(Color))) f.SetValue(mb, Hue(hues++ * 0.618034f % 1));
+					if (value != null) continue;
 					string name = mb.GetType().Name + "." + f.Name;
-					if (f.FieldType == typeof(GameObject)) f.SetValue(mb, new GameObject(name));
+					if (f.FieldType == typeof(GameObject)) f.SetValue(mb, sceneFields.TryGetValue(f.Name, out scene) ? Obj(scene) : new GameObject(name));
 					else if (f.FieldType == typeof(Material)) f.SetValue(mb, new Material(name));
 					else if (f.FieldType == typeof(Texture)) f.SetValue(mb, new Texture2D(1, 1) { name = name });
 				}
+	}
+
+	/// <summary>An opaque colour of that hue (0 to 1), at full saturation and brightness.</summary>
+	static Color Hue(float h)
+	{
+		return new Color(Math.Clamp(Math.Abs(6 * h - 3) - 1, 0, 1), Math.Clamp(2 - Math.Abs(6 * h - 2), 0, 1), Math.Clamp(2 - Math.Abs(6 * h - 4), 0, 1));
 	}
 
 	/// <summary>The first object of that name, active or not; made when there is none.</summary>
@@ -280,7 +310,7 @@ public static class Stage
 		foreach (GameObject o in Engine.Objects)
 			if (o.name == name) { go = o; break; }
 		if (go == null) return name + ": no such object";
-		StringBuilder s = new StringBuilder(name + ": active " + go.activeSelf + (go.activeInHierarchy ? "" : " (hidden by a parent)"));
+		StringBuilder s = new StringBuilder(name + ": active " + go.activeSelf + (go.activeSelf && !go.activeInHierarchy ? " (hidden by a parent)" : ""));
 		s.Append(", position " + go.transform.position + ", rotation " + go.transform.eulerAngles);
 		if (go.renderer != null)
 		{

@@ -4,6 +4,11 @@ using Xunit;
 
 public class NguiButtonTests : Scene
 {
+	public NguiButtonTests() : base(true)
+	{
+		Stage.Frames(1);
+	}
+
 	static AnimationState Clip(string obj, string clip) { return Stage.Obj(obj).animation[clip]; }
 
 	static T Script<T>(string button) where T : Component { return Stage.Obj(button).GetComponent<T>(); }
@@ -56,6 +61,10 @@ public class NguiButtonTests : Scene
 		Assert.Same(col.CarPaint2, Stage.Obj("polySurface3649").renderer.sharedMaterial);
 		Assert.Same(col.CarPaint1, Stage.Obj("Roof").renderer.sharedMaterial);
 		Assert.Equal(col.Car, col.CarPaint.color);
+		Press("Col2Click");
+		Color second = Stage.Obj("Bonnet").renderer.sharedMaterial.color;
+		Press("Col6Click");
+		Assert.NotEqual(second, Stage.Obj("Bonnet").renderer.sharedMaterial.color);
 
 		Press("EleClick");
 		Press("Col8Click");
@@ -100,10 +109,10 @@ public class NguiButtonTests : Scene
 	[Fact]
 	public void ViewButtonsSwapCamerasAndDoorColliders()
 	{
-		IntClick inside = Script<IntClick>("IntClick");
 		Press("Fea10Script");
 		Press("IntClick");
-		Assert.True(inside.pInteriorCamera.activeSelf && inside.interior_lights.activeSelf && !inside.pExteriorCamera.activeSelf);
+		Assert.True(Stage.Obj("InteriorCameraHolder").activeSelf && Stage.Obj("Lights_Interior").activeSelf);
+		Assert.False(Stage.Obj("ExteriorCameraHolder").activeSelf || Stage.Obj("Exterior_Light").activeSelf);
 		Assert.Equal(0, NGUITools.ExtFea10);
 		Assert.False(Stage.Obj("DoorFL").collider.enabled || Stage.Obj("Boot_2").collider.enabled);
 		Assert.False(Stage.Obj("Superb4hierarchy:wipers").renderer.enabled);
@@ -116,7 +125,7 @@ public class NguiButtonTests : Scene
 
 		ExtClick outside = Script<ExtClick>("ExtClick");
 		Press("ExtClick");
-		Assert.True(outside.pExteriorCamera.activeSelf && !outside.pInteriorCamera.activeSelf && outside.target22.activeSelf);
+		Assert.True(Stage.Obj("ExteriorCameraHolder").activeSelf && !Stage.Obj("InteriorCameraHolder").activeSelf && outside.target22.activeSelf);
 		Assert.Equal(1, NGUITools.x1);
 		Assert.True(Stage.Obj("DoorFL").collider.enabled && Stage.Obj("Boot_2").collider.enabled);
 		Assert.True(Stage.Obj("Superb4hierarchy:wipers").renderer.enabled);
@@ -262,7 +271,7 @@ public class NguiButtonTests : Scene
 		NoErrors();
 	}
 
-	// Job 23: clicked before the first frame, while the lumbar arrows show (the first variant hides them).
+	// Job 23
 	[Fact]
 	public void SeatSteeringAndSmallPartsMove()
 	{

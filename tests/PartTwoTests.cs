@@ -6,6 +6,8 @@ using Xunit;
 /// <summary>Part 2 (Door, Screenshot, WindowOpen) and NGUI's inventory example.</summary>
 public class PartTwoTests : Scene
 {
+	public PartTwoTests() : base(true) { }
+
 	static InvEquipment Equipment { get { return Stage.Obj("Character").GetComponent<InvEquipment>(); } }
 
 	/// <summary>The model attached at that attachment point, else null.</summary>

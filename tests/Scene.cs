@@ -5,12 +5,12 @@ using Xunit;
 // The engine stand-in and the scripts keep their state in statics: one test at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>Each test builds the player's scene afresh and drives it as the player does.</summary>
+/// <summary>Each test builds the player's scene that its job runs in afresh and drives it as the player does.</summary>
 public abstract class Scene
 {
-	protected Scene()
+	protected Scene(bool buttons = false)
 	{
-		Stage.Build();
+		Stage.Build(buttons);
 		Engine.echo = null;
 	}
 

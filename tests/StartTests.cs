@@ -14,6 +14,8 @@ public class StartTests : Scene
 		Assert.True(AppModel.bAccessoriesLoaded);
 		Assert.NotNull(GameObject.Find("Mud Flaps"));
 		Assert.Contains(GUI.drawn, d => d.kind == "Toolbar" && d.text.StartsWith("VARIANTS | COLOURS | ALLOYS | ACCESSORIES | EXTERIOR | INTERIOR | SUMMARY"));
+		// The NGUI buttons have a scene of their own.
+		Assert.False(Stage.Click("Fea1Button"));
 		NoErrors();
 	}
 }
