@@ -168,6 +168,7 @@ public class ConfiguratorTests : Scene
 		Stage.Frames(2);
 		Assert.Null(GameObject.Find("Star Wheels"));
 		Assert.NotNull(GameObject.Find("Blade Wheels"));
+		Assert.False(Stage.Obj("WheelCaps").renderer.enabled);
 		Assert.Equal(800150 + 1800, AppModel.fNetPrice);
 		var wheels = AppModel.pCurrentVariant.GetSupportedAccessories().Where(a => a.Category == "Wheels");
 		Assert.Equal(new[] { false, true }, wheels.Select(a => a.Equipped));
