@@ -50,7 +50,7 @@ public static class Stage
 	// Buttons whose own script names them otherwise; every other button is named after its script.
 	static readonly Dictionary<string, string> buttonNames = new Dictionary<string, string> {
 		{ "Fea1Click", "Fea1Button" }, { "Fea2Click", "Fea2Button" }, { "Fea3Click", "Fea3Button" }, { "Fea4Click", "Fea4Button" },
-		{ "Fea5Click", "Fea5Button" }, { "Boot1", "Boot1Btn" }, { "Boot2", "Boot2Btn" }, { "FRTransScript", "FR-ArmrestBtn" },
+		{ "Fea5Click", "Fea5Button" }, { "Boot1", "Boot1Btn" }, { "Boot2", "Boot2Btn" }, { "FRArmrestBtn", "FR-ArmrestBtn" },
 		{ "RRArmrest", "RR-ArmrestBtn" }, { "RRCupBtn", "RR-CupHolderBtn" }, { "RRTrayBtn", "RR-TrayBtn" }, { "sunroofII", "SunroofIIBtn" } };
 
 	// The scene's own objects that IntClick's and ExtClick's fields name, as the scene's inspector sets them.

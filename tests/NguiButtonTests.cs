@@ -268,6 +268,10 @@ public class NguiButtonTests : Scene
 		Stage.Frames(110);
 		Press("SunroofBtn");
 		Assert.True(Clip("Sunroof1", "Sunroof").enabled && Clip("Sunroof1", "Sunroof").speed == -0.3f && Clip("Sunroof1", "Sunroof").time == 1);
+		// Closed by its own button, the sunroof opens again from its first stage.
+		Stage.Frames(110);
+		Press("SunroofBtn");
+		Assert.True(Clip("Sunroof", "Sunroof1").enabled && Clip("Sunroof", "Sunroof1").speed == 0.2f);
 		NoErrors();
 	}
 
@@ -297,23 +301,23 @@ public class NguiButtonTests : Scene
 		NoErrors();
 	}
 
-	// Job 24: FRArmrestBtn raises and lowers the armrest, FRTransScript's button (FR-ArmrestBtn) slides it.
+	// Job 24: FRArmrestBtn, on its button FR-ArmrestBtn, raises and lowers the armrest; FRTransScript slides it.
 	[Fact]
 	public void FrontArmrestRaisesSlidesAndLowers()
 	{
-		Press("FR-ArmrestBtn");
+		Press("FRTransScript");
 		Assert.True(Clip("polySurface669", "front back").enabled && Clip("polySurface669", "front back").speed == 1);
 		Stage.Frames(31);
-		Press("FRArmrestBtn");
+		Press("FR-ArmrestBtn");
 		Assert.True(Clip("polySurface669", "front back").enabled && Clip("polySurface669", "front back").speed == -1);
 		Assert.True(Clip("FrontArmRest", "FrontArmRest").enabled && Clip("FrontArmRest", "FrontArmRest").speed == 1);
 		Assert.True(NGUITools.FirstArm2 == 1 && NGUITools.FirstArm1 == 0);
 		Assert.False(Stage.Click("FR-ArmrestBtn"));
 		Stage.Frames(32);
-		Press("FRArmrestBtn");
+		Press("FR-ArmrestBtn");
 		Assert.True(Clip("FrontArmRest", "FrontArmRest").enabled && Clip("FrontArmRest", "FrontArmRest").speed == -1);
 		Assert.Equal(0, NGUITools.FirstArm2);
-		Press("FR-ArmrestBtn");
+		Press("FRTransScript");
 		NoErrors();
 	}
 

@@ -165,8 +165,7 @@ public class Col5Click : MonoBehaviour {
 		// White is a shared material, so setting its colour also repaints any part another button
 		// gave White.
 		White.color = Car2;
-		// CarPaint3 gets Car2 here, while Car3 is declared but not used by this click.
-		CarPaint3.color = Car2;
+		CarPaint3.color = Car3;
 		
 		
 		

@@ -14,8 +14,9 @@ public class FRArmrestBtn : UnityEngine.MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-
-
+        // The button takes clicks again once the armrest has risen.
+        if (!UnityEngine.GameObject.Find("FrontArmRest").animation["FrontArmRest"].enabled)
+            UnityEngine.GameObject.Find ("FR-ArmrestBtn").GetComponent<UnityEngine.BoxCollider>().collider.enabled = true;
     }
 
     void OnClick()
@@ -42,8 +43,8 @@ public class FRArmrestBtn : UnityEngine.MonoBehaviour
             UnityEngine.GameObject.Find("FrontArmRest").animation.Play("FrontArmRest");
 
 
-            // Locks the front-back slide button (FR-ArmrestBtn) while the armrest is raised; the
-            // closing branch unlocks it.
+            // Disables this button's own collider while the armrest rises; Update turns it back on
+            // once the clip has ended.
             UnityEngine.GameObject.Find ("FR-ArmrestBtn").GetComponent<UnityEngine.BoxCollider>().collider.enabled = false;
 
         }

@@ -27,8 +27,7 @@ public class FRTransScript : UnityEngine.MonoBehaviour
             // flag is cleared so the two stay exclusive.
             if (NGUITools.FirstArm2 == 1)
             {
-                // Note this is an all-zero quaternion, not Quaternion.identity.
-                UnityEngine.GameObject.Find("FrontArmRest").transform.rotation = new UnityEngine.Quaternion(0f, 0f, 0f, 0f);
+                UnityEngine.GameObject.Find("FrontArmRest").transform.rotation = UnityEngine.Quaternion.identity;
                 NGUITools.FirstArm2 = 0;
             }
 

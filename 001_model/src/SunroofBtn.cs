@@ -62,7 +62,7 @@ public class SunroofBtn : MonoBehaviour {
 			
 			GameObject.Find ("Sunroof1").animation.Play ("Sunroof");
 			
-			// SR is set to 1 on both open and close, so sunroofII then always sees the open state.
+			// SR tells sunroofII whether the first stage is open.
 			NGUITools.SR = 1;
 			
 			
@@ -76,7 +76,7 @@ public class SunroofBtn : MonoBehaviour {
 			GameObject.Find ("Sunroof1").animation ["Sunroof"].time = GameObject.Find ("Sunroof1").animation ["Sunroof"].length;
 			
 			GameObject.Find ("Sunroof1").animation.Play ("Sunroof");
-			NGUITools.SR = 1;
+			NGUITools.SR = 0;
 			
 		}
 		
