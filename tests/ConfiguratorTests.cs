@@ -98,14 +98,18 @@ public class ConfiguratorTests : Scene
 		Tile("Flash Red");
 		Variant("Elegance\n2.0 Petrol (AT)");
 		Assert.Equal("Elegance", AppModel.pCurrentVariant.Model);
-		Assert.Equal(1250000, AppModel.fNetPrice);
+		Assert.Equal(1250000 + 150, AppModel.fNetPrice);
 		Assert.True(Stage.Obj("Leds_Elegance").activeSelf);
 		Assert.True(Stage.Obj("GearLever_Auto").activeSelf);
+		Assert.False(Stage.Obj("Gearlever_Active").activeSelf);
 		Assert.False(Stage.Obj("Bonet_Active").activeSelf);
 		Assert.True(AppModel.pCurrentVariant.GetSupportedAccessories()[0].Equipped);
 		Assert.NotNull(GameObject.Find("Mud Flaps"));
 		Assert.Equal(1f, Stage.Obj("backDoor_L2").renderer.sharedMaterial.GetColor("_Color").r);
 		Assert.Equal(1f, Stage.Obj("Bonet_Elegance").renderer.sharedMaterial.GetColor("_paintColor2").g);
+		// Back on the first variant, its paid colour still counts.
+		Variant("Active\n1.2 Petrol (MT)");
+		Assert.Equal(800000 + 500 + 150, AppModel.fNetPrice);
 		NoErrors();
 	}
 
@@ -251,6 +255,8 @@ public class ConfiguratorTests : Scene
 		Assert.Contains(GUI.drawn, d => d.kind == "Texture" && d.text == "Active_Seat_Buttons");
 		Tile("Glove Box");
 		Assert.Contains(GUI.drawn, d => d.kind == "Texture" && d.text == "glove");
+		// A stop's overlay may be set up before its Start has run.
+		new GameObject("Overlay").AddComponent<GUI_InteriorCameraBtn>().Initialize((int)EInteriorState.eInteriorState_Orvm);
 		Tab("VARIANTS");
 		Stage.Frames(1);
 		Assert.True(Stage.Obj("ExteriorCameraHolder").activeSelf);
@@ -337,6 +343,7 @@ public class ConfiguratorTests : Scene
 	[Fact]
 	public void StripScrollsWithinItsBounds()
 	{
+		Stage.Key("N");
 		Tab("ACCESSORIES");
 		Assert.Equal(6, Tiles().Length);
 		Stage.Key("N");

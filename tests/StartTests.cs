@@ -18,4 +18,13 @@ public class StartTests : Scene
 		Assert.False(Stage.Click("Fea1Button"));
 		NoErrors();
 	}
+
+	[Fact]
+	public void ParkingIndicatorsThatStartHiddenStayOutOfTheWay()
+	{
+		Stage.Obj("Indicator_MidLeft").SetActive(false);
+		Started();
+		Tab("EXTERIOR");
+		NoErrors();
+	}
 }

@@ -26,10 +26,12 @@ public class GUI_Btn : MonoBehaviour
     }
 
     /// <summary>
-    /// Resets bDownloaded, so clicks are ignored until the new image finishes loading.
+    /// Stops an earlier download and resets bDownloaded, so clicks are ignored until the new image
+    /// finishes loading.
     /// </summary>
     public virtual void Initialize(OnButtonClicked func, int id, Rect rect, Main_UI ui, string imgSrc, string text, float price, bool selectedFlag)
     {
+        StopAllCoroutines();
         bDownloaded = false;
         _UI = ui;
         this.idx = id;

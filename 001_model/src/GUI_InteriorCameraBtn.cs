@@ -195,9 +195,12 @@ public class GUI_InteriorCameraBtn : MonoBehaviour {
 		// off and tells the variant script to match.
 		this.bLumber = false;
 		
-		// Initialize may run before Start, so the variant script is fetched here as well.
+		// Initialize may run before Start, so the variant script and the open/close lookup are
+		// fetched here as well.
 		if(this._VariantChangesScript == null)
             this._VariantChangesScript = GameObject.Find("BaseObject").GetComponent<MainScript>().GetVariantChangeScript();
+		if(this.openCloseObjects == null)
+			this.openCloseObjects = GameObject.Find("BaseObject").GetComponent<MainScript>().GetOpenCloseScriptRef().GetOpenCloseObjects();
 		
 		//Reset lumber support to zero
 		this._VariantChangesScript.SetLumber(this.bLumber, string.Empty);

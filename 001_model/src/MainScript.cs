@@ -133,9 +133,9 @@ public class MainScript : MonoBehaviour
 	}
 	public void OnVariantSelected(components.Variant pVariant)
 	{	
-		// A new variant resets the total to its base price; LoadVariant then adds back the
-		// accessories still flagged as equipped.
-		AppModel.fNetPrice = pVariant.Price;
+		// A new variant resets the total to its base price and its current colour's price;
+		// LoadVariant then adds back the accessories still fitted or flagged as equipped.
+		AppModel.fNetPrice = pVariant.Price + pVariant.CurrentColor.Price;
 		AppModel.pCurrentVariant = pVariant;
 		LoadVariant();
 	}
@@ -278,6 +278,10 @@ public class MainScript : MonoBehaviour
 		List<components.VariantAccessory> accessories = AppModel.pCurrentVariant.GetSupportedAccessories();
 		for( int i = 0; i < accessories.Count; i ++ )
 		{
+			// The total was reset to the variant's price, so an accessory still fitted is counted
+			// again: IntantiateAccessory keeps it, and RemoveAccessory takes its price off once more.
+			if( GameObject.Find( accessories[ i ].Name ) != null )
+				AppModel.fNetPrice += accessories[ i ].Price;
 			if (accessories[i].Equipped == true)
 			{
 				StartCoroutine( IntantiateAccessory( accessories[ i ] ));
@@ -321,20 +325,19 @@ public class MainScript : MonoBehaviour
 		AssetBundleRequest loadedObj = AppModel.asset_Accessories.LoadAsync( accessory.Name,
 							 					typeof(GameObject) );
 		yield return loadedObj;
+		// Another request for the same accessory may have fitted it while this one loaded.
+		if( GameObject.Find( accessory.Name ) != null )
+			yield break;
 		if( loadedObj != null  )
 		{
 			access = (GameObject) Instantiate( loadedObj.asset );
 		}
-		// The price is added even when the load or the parent lookup fails, while RemoveAccessory
-		// only subtracts when it finds the object by name, so the total can drift from what is
-		// shown.
 		AppModel.fNetPrice += accessory.Price;
-		if( access != null && parent != null )
+		if( access != null )
 		{
 			// Renaming to the accessory name is what lets the duplicate check above and
-			// RemoveAccessory find this instance later; without a parent it keeps Unity's
-			// "(Clone)" name.
-			access.transform.parent = parent.transform;
+			// RemoveAccessory find this instance later, with or without its parent.
+			if( parent != null ) access.transform.parent = parent.transform;
 			access.name = accessory.Name;
 
 		}

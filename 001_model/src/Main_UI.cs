@@ -655,14 +655,14 @@ public class Main_UI : MonoBehaviour
 
         #region Updating GUI_Clicked flag
         // Any left click that lands on a visible part of this UI sets AppModel.bGUI_Clicked. The
-        // panel and its close button count only while a tab is open, and the zoom box only while
-        // it is shown.
+        // panel, the raised bar and the close button count only while a tab is open, and the zoom
+        // box only while it is shown.
         if (Event.current.button == 0)
         {
             if (Event.current.type == EventType.MouseDown)
             {
                 Vector2 cursorPos = Event.current.mousePosition;
-                if ((rPanelRect.Contains(cursorPos) && iNavBtnIdx != -1) || rNavBtnRectOpen.Contains(cursorPos) ||
+                if ((rPanelRect.Contains(cursorPos) && iNavBtnIdx != -1) || (rNavBtnRectOpen.Contains(cursorPos) && iNavBtnIdx != -1) ||
                     rNavBtnRectClose.Contains(cursorPos) || rHeaderRect.Contains(cursorPos) ||
                     rViewBtnRect.Contains(cursorPos) || (rZoomRect.Contains(cursorPos) && bDisplayZoomedImg) ||
                     (rCloseBtnRect.Contains(cursorPos) && iNavBtnIdx != -1))
@@ -1120,9 +1120,10 @@ public class Main_UI : MonoBehaviour
     {
         int j = 0;
         Rect btnRect;
-        // ACCESSORIES and SUMMARY reuse this startx, which differs from the rPanelRect.x + 10 used
-        // when their buttons were first built.
         float startx = rPanelRect.x + 0.0341f * Screen.width;
+        // With no tab open there is no strip to lay out.
+        if (iCurrentTab == -1)
+            return;
         switch (aNavBtns[iCurrentTab])
         {
             case "COLOURS":
@@ -1156,6 +1157,7 @@ public class Main_UI : MonoBehaviour
                 break;
             case "ACCESSORIES":
             case "SUMMARY":
+                startx = rPanelRect.x + 10;
                 for (int i = iCurrentScrollIndex; i < Mathf.Min(iCurrentScrollIndex + MAX_ITEMS_PER_SCROLL, currentBtns.Count); i++)
                 {
                     btnRect = new Rect();

@@ -121,8 +121,7 @@ void Update () {
 }
 
 /// <summary>
-/// Lookups here run unguarded, so if "Indicator_MidLeft" or "Indicator_MidRight" is missing from
-/// the scene the call throws. Nothing is shown unless all three indicator objects were found.
+/// Nothing is shown unless all three indicator objects were found.
 /// </summary>
 public void SetParkingIndicators(bool flag)
 {
@@ -131,13 +130,19 @@ public void SetParkingIndicators(bool flag)
 		ParkingIndicator_MidLeft = GameObject.Find("Indicator_MidLeft");
 		// Hidden right after the lookup, so the first call passes through a hidden state before
 		// flag is applied.
-		ParkingIndicator_MidLeft.SetActive(false);
+		if(ParkingIndicator_MidLeft != null)
+		{
+			ParkingIndicator_MidLeft.SetActive(false);
+		}
 	}
 	
 	if(ParkingIndicator_MidRight == null)
 	{
 		ParkingIndicator_MidRight = GameObject.Find("Indicator_MidRight");
-		ParkingIndicator_MidRight.SetActive(false);
+		if(ParkingIndicator_MidRight != null)
+		{
+			ParkingIndicator_MidRight.SetActive(false);
+		}
 	}
 
 	if(ParkingIndicators == null)
@@ -591,9 +596,7 @@ public void UpdateChanges()
 	
 	if(activeSeatBase == null)
 	{
-		// The guard checks "Bonet_Active" but assigns "SeatBase_Active", so this field stays null
-		// if the bonnet is absent even when the seat base exists.
-		if(GameObject.Find("Bonet_Active") != null)
+		if(GameObject.Find("SeatBase_Active") != null)
 		{
 			activeSeatBase = GameObject.Find("SeatBase_Active");
 		}
@@ -987,6 +990,16 @@ public void UpdateChanges()
 		gearLeverManual.SetActive(false);
 	}
 	
+	if(gearLeverManual_active != null)
+	{
+		gearLeverManual_active.SetActive(false);
+	}
+	
+	if(gearLeverManual_ambition != null)
+	{
+		gearLeverManual_ambition.SetActive(false);
+	}
+	
 	if(eleganceSeatBase != null)
 	{
 		eleganceSeatBase.SetActive(false);
@@ -1052,13 +1065,15 @@ public void UpdateChanges()
 		Copas_Seatbase_Elegance.SetActive(false);
 	}
 	
-	// The sensors are hidden only when all three were found. If any one is missing, a sensor shown
-	// for an earlier trim stays visible.
-	if(activeRearParkingSenesor != null && ambitionRearParkingSensor != null && eleganceRearParkingSensor != null)
+	// Each sensor found is hidden, so one shown for an earlier trim never stays visible.
+	if(activeRearParkingSenesor != null)
 	{
 		activeRearParkingSenesor.SetActive(false);
+	}
+	
+	if(ambitionRearParkingSensor != null)
+	{
 		ambitionRearParkingSensor.SetActive(false);
-		eleganceRearParkingSensor.SetActive(false);
 	}
 	
 	// Any transmission value other than "AT" is treated as manual.
@@ -1087,8 +1102,6 @@ public void UpdateChanges()
 			// levers. Non-Ambition trims, Elegance included, get the Active lever.
 			gearLeverManual.SetActive(true);
 		}
-		// The manual-lever objects for Active and Ambition are not hidden in the reset above, so
-		// they are set explicitly here both ways.
 		if(AppModel.pCurrentVariant.Model == "Ambition")
 		{
 			if(gearLeverManual_ambition != null)

@@ -286,6 +286,12 @@ namespace UnityEngine
 			return c;
 		}
 
+		public void StopAllCoroutines()
+		{
+			foreach (Coroutine c in Engine.routines)
+				if (c.owner == this) c.done = true;
+		}
+
 		internal override Component CopyFor(GameObject owner)
 		{
 			MonoBehaviour mb = (MonoBehaviour)base.CopyFor(owner);
@@ -298,7 +304,7 @@ namespace UnityEngine
 	/// AssetBundleRequest or a Coroutine waits until it is done; a nested IEnumerator runs to its end first.</summary>
 	public sealed class Coroutine
 	{
-		readonly MonoBehaviour owner;
+		internal readonly MonoBehaviour owner;
 		readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
 		object waitFor;
 		int readyFrame;
