@@ -37,6 +37,7 @@ public class Screenshot : MonoBehaviour
 			GameObject.Find("ExteriorCamera").camera.targetTexture = null;
 			UnityEngine.Object.Destroy(renderTexture);
 			var bytes = screenShot.EncodeToPNG();
+			UnityEngine.Object.Destroy(screenShot);
 			
 			// The name has second precision, so two captures within the same second write to the
 			// same file.
