@@ -1,6 +1,5 @@
 using System.IO;
 using System;
-using Boo.Lang.Runtime;
 
 using UnityEngine;
 
@@ -20,7 +19,7 @@ public class Screenshot : MonoBehaviour
 	public virtual void Update()
 	{
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-		RaycastHit hitInfo = default(RaycastHit);
+		RaycastHit hitInfo;
 		if (Physics.Raycast(ray, out hitInfo) && Input.GetMouseButtonDown(0)
 		&& hitInfo.collider.tag == "Screenshot")
 		{
@@ -41,7 +40,7 @@ public class Screenshot : MonoBehaviour
 			
 			// The name has second precision, so two captures within the same second write to the
 			// same file.
-			File.WriteAllBytes(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(Application.dataPath, "/screenshots/screen"), DateTime.Now.ToString("dd-MM-yyyy_HH-mm-ss")), ".png"), bytes);
+			File.WriteAllBytes(Application.dataPath + "/screenshots/screen" + DateTime.Now.ToString("dd-MM-yyyy_HH-mm-ss") + ".png", bytes);
 		}
 	}
 
