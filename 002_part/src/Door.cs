@@ -28,9 +28,8 @@ public class Door : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool val = true;
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-		RaycastHit hitInfo = default(RaycastHit);
+		RaycastHit hitInfo;
 		// The ray hits only the nearest collider, and the part toggles on mouse release, so one
 		// click changes at most one part.
 		if (Physics.Raycast(ray, out hitInfo) && Input.GetMouseButtonUp(0))
@@ -42,7 +41,7 @@ public class Door : MonoBehaviour
 					GameObject.Find("DoorFL").animation.Play("Open1");
 					click1 = true;
 				}
-				else if (click1 == val)
+				else if (click1)
 				{
 					GameObject.Find("DoorFL").animation.Play("Open2");
 					click1 = false;
@@ -55,13 +54,13 @@ public class Door : MonoBehaviour
 					// A rear door's light is hidden while that door is open and shown again when
 					// it closes.
 					GameObject.Find("DoorBL").animation.Play("Open1");
-					((Renderer)GameObject.Find("DoorLight-LH").renderer).enabled = false;
+					GameObject.Find("DoorLight-LH").renderer.enabled = false;
 					click2 = true;
 				}
-				else if (click2 == val)
+				else if (click2)
 				{
 					GameObject.Find("DoorBL").animation.Play("Open2");
-					((Renderer)GameObject.Find("DoorLight-LH").renderer).enabled = true;
+					GameObject.Find("DoorLight-LH").renderer.enabled = true;
 					click2 = false;
 				}
 			}
@@ -72,7 +71,7 @@ public class Door : MonoBehaviour
 					GameObject.Find("DoorFR").animation.Play("Open1");
 					click3 = true;
 				}
-				else if (click3 == val)
+				else if (click3)
 				{
 					GameObject.Find("DoorFR").animation.Play("Open2");
 					click3 = false;
@@ -83,13 +82,13 @@ public class Door : MonoBehaviour
 				if (!click4)
 				{
 					GameObject.Find("DoorBR").animation.Play("Open1");
-					((Renderer)GameObject.Find("DoorLight-RH").renderer).enabled = false;
+					GameObject.Find("DoorLight-RH").renderer.enabled = false;
 					click4 = true;
 				}
-				else if (click4 == val)
+				else if (click4)
 				{
 					GameObject.Find("DoorBR").animation.Play("Open2");
-					((Renderer)GameObject.Find("DoorLight-RH").renderer).enabled = true;
+					GameObject.Find("DoorLight-RH").renderer.enabled = true;
 					click4 = false;
 				}
 			}
@@ -103,7 +102,7 @@ public class Door : MonoBehaviour
 					GameObject.Find("Boot_1").GetComponent("BoxCollider").collider.enabled = false;
 					click6 = true;
 				}
-				else if (click6 == val)
+				else if (click6)
 				{
 					GameObject.Find("Boot_2").animation.Play("Open2");
 					GameObject.Find("Boot_1").GetComponent("BoxCollider").collider.enabled = true;
@@ -124,7 +123,7 @@ public class Door : MonoBehaviour
 					GameObject.Find("Sunroof").animation.Play("Sunroof1");
 					click7 = true;
 				}
-				else if (click7 == val)
+				else if (click7)
 				{
 					// Closing plays the same clip backwards: negative speed, with time starting at
 					// the clip's end.
