@@ -52,7 +52,7 @@ public class GUI_Btn : MonoBehaviour
         Debug.Log("StartDownloading::GUI_Btn");
 		WWW www = new WWW(src); 
         
-        img = (Texture) Resources.Load("loading") as Texture;
+        img = Resources.Load("loading") as Texture;
         
         // Yields once per frame until the request finishes.
         while(!www.isDone)
@@ -66,7 +66,7 @@ public class GUI_Btn : MonoBehaviour
         }
         else
         {
-            img = (Texture) Resources.Load("default") as Texture;
+            img = Resources.Load("default") as Texture;
         }
         
         bDownloaded = true;

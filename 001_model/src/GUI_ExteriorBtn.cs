@@ -71,8 +71,8 @@ public class GUI_ExteriorBtn : GUI_Btn
         GUI.Label(new Rect(this.rContaingRect.x, this.rContaingRect.y + this.rContaingRect.height/2, this.rContaingRect.width, this.rContaingRect.height), this.sDisplayName);
         // Dividers are drawn at the left and right edges of the tile at native texture size;
         // divider is loaded in Start, so drawing before Start runs finds it null.
-        GUI.DrawTexture(new Rect(this.rContaingRect.x, this.rContaingRect.y, (float)divider.width, (float)divider.height), this.divider);
-        GUI.DrawTexture(new Rect(this.rContaingRect.x + this.rContaingRect.width , this.rContaingRect.y, (float)divider.width, (float)divider.height), this.divider);
+        GUI.DrawTexture(new Rect(this.rContaingRect.x, this.rContaingRect.y, divider.width, divider.height), this.divider);
+        GUI.DrawTexture(new Rect(this.rContaingRect.x + this.rContaingRect.width , this.rContaingRect.y, divider.width, divider.height), this.divider);
         
     }
     

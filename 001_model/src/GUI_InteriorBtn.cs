@@ -41,7 +41,7 @@ public class GUI_InteriorBtn : GUI_Btn
         }
         GUI.Label(new Rect(this.rContaingRect.x, this.rContaingRect.y + this.rContaingRect.height/2, this.rContaingRect.width, this.rContaingRect.height), this.sDisplayName);
         // Same divider layout as the exterior button; needs Start to have loaded the divider.
-        GUI.DrawTexture(new Rect(this.rContaingRect.x, this.rContaingRect.y, (float)divider.width, (float)divider.height), this.divider);
-        GUI.DrawTexture(new Rect(this.rContaingRect.x + this.rContaingRect.width , this.rContaingRect.y, (float)divider.width, (float)divider.height), this.divider);
+        GUI.DrawTexture(new Rect(this.rContaingRect.x, this.rContaingRect.y, divider.width, divider.height), this.divider);
+        GUI.DrawTexture(new Rect(this.rContaingRect.x + this.rContaingRect.width , this.rContaingRect.y, divider.width, divider.height), this.divider);
     }
 }
