@@ -251,7 +251,7 @@ public class Main_UI : MonoBehaviour
         sNavBtns = new string[aNavBtns.Count];
         for (int i = 0; i < aNavBtns.Count; i++)
         {
-            sNavBtns[i] = aNavBtns[i].ToString();
+            sNavBtns[i] = aNavBtns[i];
         }
 
         // Sizes are fractions of the screen. At 1920x1080, each nav button is 230.4 px wide, the
@@ -635,7 +635,7 @@ public class Main_UI : MonoBehaviour
 
             // The scroll arrows react only when the buttons overflow one window, which matches the
             // condition OnGUI uses to draw them.
-            if (iNumCurrentButtons > 6)
+            if (iNumCurrentButtons > MAX_ITEMS_PER_SCROLL)
             {
                 if (rNextButton.Contains(mousePos1))
                 {
@@ -886,8 +886,7 @@ public class Main_UI : MonoBehaviour
                     string strContainedExt = string.Empty;
                     if (openCloseObj != null)
                         strContainedExt = allExteriorBtns[i].GetRefObject().GetName();
-                    string strContainingExt1 = string.Empty;
-                    strContainingExt1 = refObj.GetName();
+                    string strContainingExt1 = refObj.GetName();
                     // The list holds only the left-hand objects of paired parts, so a right-hand
                     // name is mapped to its left twin before the compare.
                     if (strContainingExt1 == "HeadLight_L" || strContainingExt1 == "HeadLight_R")
@@ -1130,7 +1129,6 @@ public class Main_UI : MonoBehaviour
             case "ALLOYS":
                 for (int i = iCurrentScrollIndex; i < Mathf.Min(iCurrentScrollIndex + MAX_ITEMS_PER_SCROLL, currentBtns.Count); i++)
                 {
-                    btnRect = new Rect();
                     btnRect = new Rect();
                     btnRect.x = startx + j * Screen.width * 0.16f;
                     btnRect.y = rPanelRect.y + Screen.height * 0.039f;
