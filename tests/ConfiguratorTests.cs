@@ -5,7 +5,7 @@ using UnityEngine;
 using utils.OpenClose;
 using Xunit;
 
-/// <summary>The catalogue configurator (jobs 2 to 13) and the rules its jobs rest on.</summary>
+/// <summary>The catalogue configurator and the rules it rests on.</summary>
 public class ConfiguratorTests : Scene
 {
 	public ConfiguratorTests()

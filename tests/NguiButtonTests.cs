@@ -22,7 +22,6 @@ public class NguiButtonTests : Scene
 
 	static void Near(float expected, float actual) { Assert.True(System.Math.Abs(expected - actual) < 0.01f, expected + " != " + actual); }
 
-	// Job 14
 	[Fact]
 	public void TrimButtonsSwapPartsAndKeepTheColourMarker()
 	{
@@ -48,7 +47,6 @@ public class NguiButtonTests : Scene
 		NoErrors();
 	}
 
-	// Job 15
 	[Fact]
 	public void ColourEightPaintsTheBodyBonnetAndRoof()
 	{
@@ -73,7 +71,6 @@ public class NguiButtonTests : Scene
 		NoErrors();
 	}
 
-	// Job 16
 	[Fact]
 	public void MenuButtonsSwapPanelsAndSlideTheBars()
 	{
@@ -105,7 +102,6 @@ public class NguiButtonTests : Scene
 		NoErrors();
 	}
 
-	// Job 17
 	[Fact]
 	public void ViewButtonsSwapCamerasAndDoorColliders()
 	{
@@ -132,7 +128,6 @@ public class NguiButtonTests : Scene
 		NoErrors();
 	}
 
-	// Job 18
 	[Fact]
 	public void InteriorPanelsToggleOneAtATime()
 	{
@@ -161,7 +156,6 @@ public class NguiButtonTests : Scene
 		NoErrors();
 	}
 
-	// Job 19
 	[Fact]
 	public void ExteriorFeaturesTakeTheirCameraPose()
 	{
@@ -202,7 +196,6 @@ public class NguiButtonTests : Scene
 		NoErrors();
 	}
 
-	// Job 20
 	[Fact]
 	public void BootLidsOpenOneAtATime()
 	{
@@ -230,7 +223,6 @@ public class NguiButtonTests : Scene
 		NoErrors();
 	}
 
-	// Job 21
 	[Fact]
 	public void WindowsAndBlindsOpenAndCloseAgain()
 	{
@@ -252,7 +244,6 @@ public class NguiButtonTests : Scene
 		NoErrors();
 	}
 
-	// Job 22
 	[Fact]
 	public void SunroofOpensAndItsGlassCloses()
 	{
@@ -275,7 +266,6 @@ public class NguiButtonTests : Scene
 		NoErrors();
 	}
 
-	// Job 23
 	[Fact]
 	public void SeatSteeringAndSmallPartsMove()
 	{
@@ -301,7 +291,7 @@ public class NguiButtonTests : Scene
 		NoErrors();
 	}
 
-	// Job 24: FRArmrestBtn, on its button FR-ArmrestBtn, raises and lowers the armrest; FRTransScript slides it.
+	// FRArmrestBtn, on its button FR-ArmrestBtn, raises and lowers the armrest; FRTransScript slides it.
 	[Fact]
 	public void FrontArmrestRaisesSlidesAndLowers()
 	{
@@ -321,7 +311,6 @@ public class NguiButtonTests : Scene
 		NoErrors();
 	}
 
-	// Job 25
 	[Fact]
 	public void RearArmrestCupHolderTrayAndThroughLoadingToggle()
 	{

@@ -17,7 +17,6 @@ public class PartTwoTests : Scene
 		return go != null && go.transform.parent == Stage.Obj(point).transform ? go : null;
 	}
 
-	// Job 26
 	[Fact]
 	public void ClickOnADoorTheBootOrTheSunroofOpensAndClosesIt()
 	{
@@ -51,7 +50,6 @@ public class PartTwoTests : Scene
 		NoErrors();
 	}
 
-	// Job 27
 	[Fact]
 	public void ClickOnTheScreenshotObjectWritesAPng()
 	{
@@ -75,7 +73,6 @@ public class PartTwoTests : Scene
 		NoErrors();
 	}
 
-	// Job 28
 	[Fact]
 	public void WindowOpenMovesItsObjectEveryFrame()
 	{
@@ -85,7 +82,6 @@ public class PartTwoTests : Scene
 		Assert.Equal(start + new Vector3(3, 3, 0), t.position);
 	}
 
-	// Job 29
 	[Fact]
 	public void EquipItemsEquipsItsItemsAtStartAndAttachesTheirModels()
 	{
@@ -102,7 +98,6 @@ public class PartTwoTests : Scene
 		NoErrors();
 	}
 
-	// Job 30
 	[Fact]
 	public void EquipRandomItemEquipsOneItemOfTheDatabase()
 	{
@@ -119,7 +114,6 @@ public class PartTwoTests : Scene
 		NoErrors();
 	}
 
-	// Job 31
 	[Fact]
 	public void ClickOnASlotSwapsTheHeldItemWithTheSlots()
 	{
