@@ -24,19 +24,19 @@ public class EquipItems : MonoBehaviour
 
 			for (int i = 0, imax = itemIDs.Length; i < imax; ++i)
 			{
-				int intitemIDs = itemIDs[i];
-				InvBaseItem baseItem = InvDatabase.FindByID(intitemIDs);
+				int id = itemIDs[i];
+				InvBaseItem baseItem = InvDatabase.FindByID(id);
 
 				// IDs missing from InvDatabase are logged and skipped, and the remaining items are
 				// still equipped.
 				if (baseItem != null)
 				{
-					InvGameItem item = new InvGameItem(intitemIDs, baseItem);
+					InvGameItem item = new InvGameItem(id, baseItem);
 					item.quality = (InvGameItem.Quality)Random.Range(0, maxQuality);
 					item.itemLevel = NGUITools.RandomRange(baseItem.minItemLevel, baseItem.maxItemLevel);
 					eq.Equip(item);
 				}
-				else Debug.LogWarning("Can't resolve the item ID of " + intitemIDs);
+				else Debug.LogWarning("Can't resolve the item ID of " + id);
 			}
 		}
 
