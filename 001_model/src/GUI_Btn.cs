@@ -68,6 +68,7 @@ public class GUI_Btn : MonoBehaviour
         {
             img = Resources.Load("default") as Texture;
         }
+        www.Dispose();
         
         bDownloaded = true;
 	}

@@ -40,9 +40,9 @@ namespace UnityEngine
 	}
 
 	/// <summary>Reads file:// URLs, and jar:file://apk!/path as the file apk/path. Done when made.</summary>
-	public class WWW
+	public class WWW : IDisposable
 	{
-		readonly byte[] aBytes;
+		byte[] aBytes;
 		readonly string sUrl;
 
 		public WWW(string url)
@@ -67,6 +67,7 @@ namespace UnityEngine
 		public string text { get { return aBytes == null ? string.Empty : Encoding.UTF8.GetString(aBytes); } }
 		public Texture2D texture { get { return Texture2D.FromFile(Path.GetFileName(sUrl), aBytes ?? new byte[0]); } }
 		public AssetBundle assetBundle { get { return aBytes == null ? null : new AssetBundle(text); } }
+		public void Dispose() { aBytes = null; }
 	}
 
 	public class AssetBundle : Object
