@@ -378,7 +378,7 @@ public class Main_UI : MonoBehaviour
                         // A variant is identified by Model, Engine and Transmission joined into
                         // one string. Two variants that differ only in other fields count as the
                         // same one.
-                        if ((AppModel.pCurrentVariant.Model + string.Empty + AppModel.pCurrentVariant.Engine + string.Empty + AppModel.pCurrentVariant.Transmission) == (varList[i].Model + string.Empty + varList[i].Engine + string.Empty + varList[i].Transmission))
+                        if ((AppModel.pCurrentVariant.Model + AppModel.pCurrentVariant.Engine + AppModel.pCurrentVariant.Transmission) == (varList[i].Model + varList[i].Engine + varList[i].Transmission))
                             selected = true;
                         tempBtn.Initialize(this.OnVariantClicked, i, btnRect, this, AppModel.sBaseURL + varList[i].Image, varList[i].Model + "\n" + varList[i].Engine + " " + varList[i].Fuel + " (" + varList[i].Transmission + ")",  varList[i].Price, selected);
                         currentBtns.Add(tempBtn);
@@ -778,8 +778,8 @@ public class Main_UI : MonoBehaviour
 
         // The variant is reselected only when its identity string differs, so clicking the current
         // variant does not reload it.
-        if ((AppModel.pCurrentVariant.Model + string.Empty + AppModel.pCurrentVariant.Engine + string.Empty + AppModel.pCurrentVariant.Transmission) 
-            != (AppModel.aVariants[id].Model + string.Empty + AppModel.aVariants[id].Engine + string.Empty + AppModel.aVariants[id].Transmission))
+        if ((AppModel.pCurrentVariant.Model + AppModel.pCurrentVariant.Engine + AppModel.pCurrentVariant.Transmission) 
+            != (AppModel.aVariants[id].Model + AppModel.aVariants[id].Engine + AppModel.aVariants[id].Transmission))
             this._MainScript.OnVariantSelected(AppModel.aVariants[id]);
     }
 
