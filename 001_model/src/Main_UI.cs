@@ -564,25 +564,25 @@ public class Main_UI : MonoBehaviour
 
                 case "SUMMARY":
                     startx = rPanelRect.x + 10;
-                    int camOffset = 0;
+                    int slotOffset = 0;
                     bool bdisplayRemButton = true;
                     // The colour appears in the summary only when it costs extra. When it does, it
-                    // takes slot 0 and the accessories shift right by camOffset.
+                    // takes slot 0 and the accessories shift right by slotOffset.
                     if (AppModel.pCurrentVariant.CurrentColor.Price > 0)
                     {
                         GUI_SummaryBtn sColorbtn = (GUI_SummaryBtn)pBaseBtnObj.AddComponent(typeof(GUI_SummaryBtn));
                         btnRect = new Rect();
-                        btnRect.x = startx + camOffset * 130;
+                        btnRect.x = startx + slotOffset * 130;
                         btnRect.y = rPanelRect.y + 30;
                         btnRect.width = 92;
                         btnRect.height = 59;
-                        sColorbtn.Initialize(null, camOffset, btnRect, this, AppModel.sBaseURL +
+                        sColorbtn.Initialize(null, slotOffset, btnRect, this, AppModel.sBaseURL +
                             AppModel.pCurrentVariant.CurrentColor.Image,
                             AppModel.pCurrentVariant.CurrentColor.Name,
                             AppModel.pCurrentVariant.CurrentColor.Price, bdisplayRemButton, this.ZoomImage, "Color", new OnObjectRemovedFromSummary(OnSummaryRemoved));
                         currentBtns.Add(sColorbtn);
 
-                        camOffset++;
+                        slotOffset++;
                     }
 
                     accList = AppModel.pCurrentVariant.GetSupportedAccessories();
@@ -602,12 +602,12 @@ public class Main_UI : MonoBehaviour
                         btnRect = new Rect();
                         // The button index equals the slot in currentBtns (colour first, then
                         // accessories). OnSummaryRemoved relies on this to remove by id.
-                        btnRect.x = startx + (i + camOffset) * 130;
+                        btnRect.x = startx + (i + slotOffset) * 130;
                         btnRect.y = rPanelRect.y + 50;
                         btnRect.width = 92;
                         btnRect.height = 59;
                         GUI_SummaryBtn tempSummaryBtn = (GUI_SummaryBtn)pBaseBtnObj.AddComponent(typeof(GUI_SummaryBtn));
-                        tempSummaryBtn.Initialize(null, i + camOffset, btnRect, this, AppModel.sBaseURL + supportedAccessories[i].Image, supportedAccessories[i].Name, supportedAccessories[i].Price, bdisplayRemButton, this.ZoomImage, "Accessory", new OnObjectRemovedFromSummary(OnSummaryRemoved));
+                        tempSummaryBtn.Initialize(null, i + slotOffset, btnRect, this, AppModel.sBaseURL + supportedAccessories[i].Image, supportedAccessories[i].Name, supportedAccessories[i].Price, bdisplayRemButton, this.ZoomImage, "Accessory", new OnObjectRemovedFromSummary(OnSummaryRemoved));
                         currentBtns.Add(tempSummaryBtn);
                     }                    
                     break;
