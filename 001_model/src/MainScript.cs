@@ -190,30 +190,30 @@ public class MainScript : MonoBehaviour
 		Color cColorUsed = new Color(r_val, g_val, b_val, 1);
 		
 		// The paint step is skipped entirely when this object is not in the scene.
-		GameObject bnet = GameObject.Find( "backDoor_L2" );
-		if( bnet != null )
+		GameObject backDoor = GameObject.Find( "backDoor_L2" );
+		if( backDoor != null )
 		{
 			// sharedMaterial changes the material asset itself, so every renderer sharing it
 			// changes colour too, not just this object.
-			bnet.renderer.sharedMaterial.SetColor("_Color", cColorUsed);
-			bnet.renderer.sharedMaterial.SetFloat("_OuterFlakePower", 5.0f);
-			bnet.renderer.sharedMaterial.SetFloat("_FlakePower", 0.5f);
+			backDoor.renderer.sharedMaterial.SetColor("_Color", cColorUsed);
+			backDoor.renderer.sharedMaterial.SetFloat("_OuterFlakePower", 5.0f);
+			backDoor.renderer.sharedMaterial.SetFloat("_FlakePower", 0.5f);
 
 			if( AppModel.pCurrentVariant.CurrentColor.Name == "Magic Black" )
 			{
-				bnet.renderer.sharedMaterial.SetColor("_paintColor2", new Color(0.059f, 0.059f, 0.059f, 1f));
-				bnet.renderer.sharedMaterial.SetColor("_SpecColor", new Color(0.48f, 0.48f, 0.48f, 1));
+				backDoor.renderer.sharedMaterial.SetColor("_paintColor2", new Color(0.059f, 0.059f, 0.059f, 1f));
+				backDoor.renderer.sharedMaterial.SetColor("_SpecColor", new Color(0.48f, 0.48f, 0.48f, 1));
 			}
 			else if( AppModel.pCurrentVariant.CurrentColor.Name == "Candy White" )
 			{
-				bnet.renderer.sharedMaterial.SetColor("_paintColor2", new Color(1, 1, 1, 1f));
-				bnet.renderer.sharedMaterial.SetColor("_SpecColor", new Color(0.48f, 0.48f, 0.48f, 1));
-				bnet.renderer.sharedMaterial.SetFloat("_OuterFlakePower", 1f);
-				bnet.renderer.sharedMaterial.SetFloat("_FlakePower", 0.7f);
+				backDoor.renderer.sharedMaterial.SetColor("_paintColor2", new Color(1, 1, 1, 1f));
+				backDoor.renderer.sharedMaterial.SetColor("_SpecColor", new Color(0.48f, 0.48f, 0.48f, 1));
+				backDoor.renderer.sharedMaterial.SetFloat("_OuterFlakePower", 1f);
+				backDoor.renderer.sharedMaterial.SetFloat("_FlakePower", 0.7f);
 			}
 			else
 			{
-				bnet.renderer.sharedMaterial.SetColor("_paintColor2", new Color(0.51f, 0.54f, 0.55f, 1f));
+				backDoor.renderer.sharedMaterial.SetColor("_paintColor2", new Color(0.51f, 0.54f, 0.55f, 1f));
 			}
 
 			// Only the Elegance model has these bonnet and cross parts; Find returns null for them
