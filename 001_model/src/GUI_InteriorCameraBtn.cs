@@ -829,11 +829,11 @@ public class GUI_InteriorCameraBtn : MonoBehaviour {
 	
 	void OnGUI()
 	{
-		Vector2 v2 = Vector2.zero;
-		// v2 is zero unless this GUI event is a left mouse-down. A Rect that contains (0,0) would
-		// also match on every other event.
+		Vector2 clickPos = Vector2.zero;
+		// clickPos is zero unless this GUI event is a left mouse-down. A Rect that contains (0,0)
+		// would also match on every other event.
 		if (Event.current.button == 0 && Event.current.type == EventType.MouseDown)
-		    v2 = Event.current.mousePosition;
+		    clickPos = Event.current.mousePosition;
 		
 		EInteriorState state = (EInteriorState)this.activeBtn;
 		
@@ -851,7 +851,7 @@ public class GUI_InteriorCameraBtn : MonoBehaviour {
 				GUI.DrawTexture(this.rect_window_rearleft, this.window_switch);
 				GUI.DrawTexture(this.rect_window_rearright, this.window_switch);
 				
-				if(this.rect_window_mainboard.Contains(v2) ||this.rect_window_frontleft.Contains(v2) || this.rect_window_frontright.Contains(v2) || this.rect_window_rearleft.Contains(v2) || this.rect_window_rearright.Contains(v2))
+				if(this.rect_window_mainboard.Contains(clickPos) ||this.rect_window_frontleft.Contains(clickPos) || this.rect_window_frontright.Contains(clickPos) || this.rect_window_rearleft.Contains(clickPos) || this.rect_window_rearright.Contains(clickPos))
 			    {
 					UnityEngine.Debug.Log("");
 					// This flag marks the click as used by the GUI, which lets other scripts that
@@ -871,7 +871,7 @@ public class GUI_InteriorCameraBtn : MonoBehaviour {
 				
 				// Any click inside the seat base panel counts as a GUI click, so the sub-rectangle
 				// checks add nothing once rect_seat_base contains them.
-				if(this.rect_seat_roll.Contains(v2) ||this.rect_seat_frontback.Contains(v2) || this.rect_seat_updown.Contains(v2) ||this.rect_seat_base.Contains(v2))
+				if(this.rect_seat_roll.Contains(clickPos) ||this.rect_seat_frontback.Contains(clickPos) || this.rect_seat_updown.Contains(clickPos) ||this.rect_seat_base.Contains(clickPos))
 			    {
 					UnityEngine.Debug.Log("");
 					AppModel.bGUI_Clicked = true;
@@ -881,7 +881,7 @@ public class GUI_InteriorCameraBtn : MonoBehaviour {
 			case EInteriorState.eInteriorState_Orvm:
 				GUI.skin = this.sideMirrorSkin;
 				GUI.DrawTexture(this.rect_orvm_base, this.orvm_tex);
-				if(this.rect_orvm_base.Contains(v2))
+				if(this.rect_orvm_base.Contains(clickPos))
 			    {
 					UnityEngine.Debug.Log("");
 					AppModel.bGUI_Clicked = true;
@@ -894,7 +894,7 @@ public class GUI_InteriorCameraBtn : MonoBehaviour {
 				//Draw horizontal moment steering button
                 GUI.DrawTexture(this.rect_steering_updown, this.common_horizontal_movement);
 				GUI.DrawTexture(this.rect_steering_roll, this.common_vertical_movement);
-				if(this.rect_steering_updown.Contains(v2) || this.rect_steering_roll.Contains(v2))
+				if(this.rect_steering_updown.Contains(clickPos) || this.rect_steering_roll.Contains(clickPos))
 			    {
 					UnityEngine.Debug.Log("");
 					AppModel.bGUI_Clicked = true;
@@ -903,7 +903,7 @@ public class GUI_InteriorCameraBtn : MonoBehaviour {
 			
 			case EInteriorState.eInteriorState_Glove:
 			    GUI.DrawTexture(this.rect_glove, this.glove);
-				if(this.rect_glove.Contains(v2))
+				if(this.rect_glove.Contains(clickPos))
 			    {
 					UnityEngine.Debug.Log("");
 					AppModel.bGUI_Clicked = true;
@@ -912,7 +912,7 @@ public class GUI_InteriorCameraBtn : MonoBehaviour {
 			
 			case EInteriorState.eInteriorState_RearArmRest:
 				GUI.DrawTexture(this.rect_armrest, this.common_rotation);
-				if(this.rect_armrest.Contains(v2))
+				if(this.rect_armrest.Contains(clickPos))
 			    {
 					UnityEngine.Debug.Log("");
 					AppModel.bGUI_Clicked = true;
@@ -921,7 +921,7 @@ public class GUI_InteriorCameraBtn : MonoBehaviour {
 			
 			case EInteriorState.eInteriorState_JumboBox:
 			    GUI.DrawTexture(this.rect_jumbobox, this.common_rotation);
-				if(this.rect_jumbobox.Contains(v2))
+				if(this.rect_jumbobox.Contains(clickPos))
 			    {
 					UnityEngine.Debug.Log("");
 					AppModel.bGUI_Clicked = true;
@@ -930,7 +930,7 @@ public class GUI_InteriorCameraBtn : MonoBehaviour {
 			
 			case EInteriorState.eInteriorState_ReadingLamp:
 			    GUI.DrawTexture(this.rect_readinglamp, this.reading_lamp);
-				if(this.rect_readinglamp.Contains(v2))
+				if(this.rect_readinglamp.Contains(clickPos))
 			    {
 					UnityEngine.Debug.Log("");
 					AppModel.bGUI_Clicked = true;
@@ -939,7 +939,7 @@ public class GUI_InteriorCameraBtn : MonoBehaviour {
 			
 			case EInteriorState.eInteriorState_SunRoof:
 			    GUI.DrawTexture(this.rect_sunroof, this.sunroof);
-				if(this.rect_sunroof.Contains(v2))
+				if(this.rect_sunroof.Contains(clickPos))
 			    {
 					UnityEngine.Debug.Log("");
 					AppModel.bGUI_Clicked = true;
@@ -953,7 +953,7 @@ public class GUI_InteriorCameraBtn : MonoBehaviour {
 				else
 					GUI.DrawTexture(this.rect_rearwindscreen_off, this.on_off_button);
 				
-				if(this.rect_rearwindscreen_base.Contains(v2))
+				if(this.rect_rearwindscreen_base.Contains(clickPos))
 			    {
 					UnityEngine.Debug.Log("");
 					AppModel.bGUI_Clicked = true;
